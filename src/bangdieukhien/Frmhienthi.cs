@@ -922,7 +922,7 @@ namespace Bangdieukhien
 
         private void btnManual_Click(object sender, EventArgs e)
         {
-            FrmManual frmmanual = new FrmManual();
+            Frmhuongdan frmmanual = new Frmhuongdan();
             frmmanual.ShowDialog();
         }
        
