@@ -627,6 +627,7 @@ namespace Bangdieukhien
             this.txtData.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtData.Size = new System.Drawing.Size(321, 136);
             this.txtData.TabIndex = 10;
+            this.txtData.TextChanged += new System.EventHandler(this.txtData_TextChanged_1);
             // 
             // Frmhienthi
             // 

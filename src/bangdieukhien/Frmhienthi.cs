@@ -168,7 +168,7 @@ namespace Bangdieukhien
                             break;
                         }
                         ComPort.Write(user, 0, 1);                                 //string phải có + hoặc string.concat
-                        ComPort.Write("SETF " + cmbSetBaud.Text);
+                        ComPort.Write("SETB " + cmbSetBaud.Text);
                         ComPort.Write(user, 1, 1);
                         break;
                     case 7:
@@ -317,7 +317,7 @@ namespace Bangdieukhien
                         if (txtFun7BDhientai.Text == "") { break; }
                         if (txtFun7KThientai.Text == "") { break; }
                         ComPort.Write(user, 0, 1);                                     //string phải có + hoặc string.concat
-                        ComPort.Write("SETF " + cmbSetFont.Text);
+                        ComPort.Write("SETS " + cmbSetFont.Text);
                         ComPort.Write(user, 1, 1);
                         break;
                     case 7:
@@ -354,6 +354,7 @@ namespace Bangdieukhien
                    txtViTriKetThucF7.Text.Length > 2)
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -665,7 +666,7 @@ namespace Bangdieukhien
                         if (txtFun7BDhientai.Text == "") { break; }
                         if (txtFun7KThientai.Text == "") { break; }
                         ComPort.Write(user, 0, 1);                                  //string phải có + hoặc string.concat
-                        ComPort.Write("SETF " + txtname1.Text);
+                        ComPort.Write("SETN1 " + txtname1.Text);
                         ComPort.Write(user, 1, 1);
                         break;
                     case 7:                        
@@ -733,7 +734,7 @@ namespace Bangdieukhien
                         if (txtFun7BDhientai.Text.Length == 0) { break; }
                         if (txtFun7KThientai.Text.Length == 0) { break; }
                         ComPort.Write(user, 0, 1);                                  //string phải có + hoặc string.concat
-                        ComPort.Write("SETF " + txtname2.Text);
+                        ComPort.Write("SETN2 " + txtname2.Text);
                         ComPort.Write(user, 1, 1);
                         break;
                     case 7:                        
@@ -804,7 +805,7 @@ namespace Bangdieukhien
                         if (txtFun7BDhientai.Text.Length == 0) { break; }
                         if (txtFun7KThientai.Text.Length == 0) { break; }
                         ComPort.Write(user, 0, 1);                               //string phải có + hoặc string.concat
-                        ComPort.Write("SETF " + setfun);
+                        ComPort.Write("SETL " + setfun);
                         ComPort.Write(user, 1, 1);                        
                         break;
                     case 7:                        

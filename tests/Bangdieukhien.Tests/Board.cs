@@ -39,7 +39,7 @@ namespace Bangdieukhien.Tests
             {
                 Application.DoEvents();
                 var buffer = new byte[end.BytesToRead];
-                received.Write(buffer, 0, end.Read(buffer, 0, buffer.Length));
+                if (buffer.Length > 0) received.Write(buffer, 0, end.Read(buffer, 0, buffer.Length));
                 Thread.Sleep(10);
             }
             return received.ToArray();

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static Bangdieukhien.Tests.Board;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -16,7 +21,9 @@ namespace Bangdieukhien.Tests
 
         public FrmhienthiTests()
         {
-            Properties.Settings.Default.Reset();
+            var settings = Properties.Settings.Default;                  // Mono's Reset() keeps the saved values
+            foreach (SettingsProperty setting in settings.Properties)
+                settings[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
             form = Open();
         }
 
@@ -35,9 +42,11 @@ namespace Bangdieukhien.Tests
 
         T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
-        void Click(string button) => Find<Button>(button).PerformClick();
+        T Field<T>(string name) => (T)typeof(Frmhienthi).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        SerialPort ComPort => (SerialPort)typeof(Frmhienthi).GetField("ComPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        SerialPort ComPort => Field<SerialPort>("ComPort");
+
+        void Click(string button) => Find<Button>(button).PerformClick();
 
         void Connect()
         {
@@ -49,7 +58,7 @@ namespace Bangdieukhien.Tests
         static Form Modal(Action open)
         {
             Form modal = null;
-            using (var timer = new Timer { Interval = 100 })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
@@ -62,10 +71,34 @@ namespace Bangdieukhien.Tests
             return modal;
         }
 
+        // Mono's message box keeps its text in a private field.
         static string MessageText(Action open)
         {
             Form box = Modal(open);
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+        }
+
+        // Sends from the board and raises DataReceived as .NET does (Mono never raises it).
+        string Receive(string data)
+        {
+            board.Write(data);
+            for (int i = 0; i < 200 && ComPort.BytesToRead < data.Length; i++) Thread.Sleep(10);
+            var args = typeof(SerialDataReceivedEventArgs).GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance).Single()
+                .Invoke(new object[] { SerialData.Chars });
+            typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
+                new[] { typeof(SerialDataReceivedEventArgs) }, null).Invoke(ComPort, new[] { args });
+            return Find<TextBox>("txtData").Text;
+        }
+
+        // Clicks a Set button in the user frame, Fun 7, with 0x23 and 0x24 around the command.
+        byte[] SendInUserFrame(string button, int count)
+        {
+            Connect();
+            Find<ComboBox>("cmbFun").SelectedIndex = 6;
+            Find<TextBox>("txtFun7BDhientai").Text = "23";
+            Find<TextBox>("txtFun7KThientai").Text = "24";
+            Click(button);
+            return board.Read(count);
         }
 
         [Fact]
@@ -83,13 +116,182 @@ namespace Bangdieukhien.Tests
         }
 
         [Fact]
-        public void ConnectOpensThePortAndErrorsLeaveConnect()
+        public void SettingsSavedOnClosingShowAtTheNextStart()
+        {
+            var settings = new Dictionary<string, string>
+            {
+                ["cmbPortName"] = board.PanelPath, ["cmbBaudRate"] = "4800", ["cmbParity"] = "Even", ["cmbDataBit"] = "7",
+                ["txtDulieucan"] = "$02W$03", ["txtBatDauChuoi"] = "02", ["txtKetThucChuoi"] = "03", ["txtViTriBatDauF7"] = "1",
+                ["txtViTriKetThucF7"] = "5", ["txtFun7BDhientai"] = "23", ["txtFun7KThientai"] = "24",
+            };
+            foreach (var setting in settings) Find<Control>(setting.Key).Text = setting.Value;
+            Find<NumericUpDown>("nudDulieucan").Value = 500;
+            form.Close();
+            Properties.Settings.Default.Reload();
+            form = Open();
+            Assert.Equal(settings, settings.ToDictionary(s => s.Key, s => Find<Control>(s.Key).Text));
+            Assert.Equal(500, Find<NumericUpDown>("nudDulieucan").Value);
+        }
+
+        [Fact]
+        public void ConnectOpensThePortAndDisconnectClosesIt()
         {
             Assert.Equal("Bạn chưa chọn cổng COM", MessageText(() => Click("btnConnect")));
             Assert.Equal("Connect", Find<Button>("btnConnect").Text);
             Find<ComboBox>("cmbPortName").Text = board.PanelPath + ".missing";
             Assert.Equal("Could not open the COM port", MessageText(() => Click("btnConnect")));
             Assert.Equal("Connect", Find<Button>("btnConnect").Text);
+
+            Find<ComboBox>("cmbBaudRate").Text = "19200";
+            Connect();
+            Assert.Equal("Disconnect", Find<Button>("btnConnect").Text);
+            Assert.True(ComPort.IsOpen);
+            Assert.Equal((board.PanelPath, 19200, 8, Parity.None, StopBits.One),
+                (ComPort.PortName, ComPort.BaudRate, ComPort.DataBits, ComPort.Parity, ComPort.StopBits));
+            Click("btnConnect");
+            Assert.Equal("Connect", Find<Button>("btnConnect").Text);
+            Assert.False(ComPort.IsOpen);
+        }
+
+        [Fact]
+        public void PortSettingsChosenWhileConnectedApplyAndAnotherPortDisconnects()
+        {
+            Connect();
+            Find<ComboBox>("cmbBaudRate").SelectedItem = "2400";
+            Find<ComboBox>("cmbDataBit").SelectedItem = "7";
+            Find<ComboBox>("cmbParity").SelectedItem = "Odd";
+            Assert.True(ComPort.IsOpen);
+            Assert.Equal((2400, 7, Parity.Odd), (ComPort.BaudRate, ComPort.DataBits, ComPort.Parity));
+
+            var ports = Find<ComboBox>("cmbPortName");
+            ports.Items.Add(board.PanelPath + "2");                     // as if the machine listed another port
+            ports.SelectedIndex = ports.Items.Count - 1;
+            Assert.False(ComPort.IsOpen);
+            Assert.Equal("Connect", Find<Button>("btnConnect").Text);
+        }
+
+        [Fact]
+        public void SetBaudSendsSETBInTheChosenFrame()
+        {
+            Connect();
+            Find<ComboBox>("cmbSetBaud").Text = "4800";
+            Find<TextBox>("txtFun7BDhientai").Text = "23";
+            Find<TextBox>("txtFun7KThientai").Text = "24";
+            var frames = new Dictionary<int, byte[]>
+            {
+                [-1] = Bytes("\nSETB 4800\r"), [2] = Bytes(2, "SETB 4800", 3), [6] = Bytes(0x23, "SETB 4800", 0x24),
+                [7] = Bytes(0xFF, "SETB 4800", 0xFF),
+            };
+            foreach (var frame in frames)
+            {
+                Find<ComboBox>("cmbFun").SelectedIndex = frame.Key;
+                Click("btnSetBaud");
+                Assert.Equal(frame.Value, board.Read(frame.Value.Length));
+            }
+        }
+
+        [Fact]
+        public void SetFunSendsSETFAndForFun7ItsBytesAndPositions()
+        {
+            Connect();
+            var setfun = Find<ComboBox>("cmbSetfun");
+            setfun.SelectedIndex = 2;
+            Click("btnSetFun");
+            Assert.Equal(Bytes("\nSETF 3\r"), board.Read(8));
+
+            setfun.SelectedIndex = 6;
+            Find<TextBox>("txtBatDauChuoi").Text = "02";
+            Find<TextBox>("txtKetThucChuoi").Text = "0D";
+            Find<TextBox>("txtViTriBatDauF7").Text = "1";
+            Find<TextBox>("txtViTriKetThucF7").Text = "5";
+            Click("btnSetFun");
+            Assert.Equal(Bytes("\nSETF 7", 2, 0x0D, "15\r"), board.Read(12));
+
+            foreach (var wrong in new[] { "", "123" })
+            {
+                Find<TextBox>("txtViTriKetThucF7").Text = wrong;
+                Assert.Equal("Bạn thiếu hoặc sai thông tin", MessageText(() => Click("btnSetFun")));
+                Assert.Empty(board.Read(1, 300));
+            }
+        }
+
+        [Fact]
+        public void SetFontSendsSETS()
+        {
+            Find<ComboBox>("cmbSetFont").Text = "2";
+            Assert.Equal(Bytes(0x23, "SETS 2", 0x24), SendInUserFrame("btnSetFont", 8));
+        }
+
+        [Fact]
+        public void SetLightSendsSETLWithTheLevel()
+        {
+            Find<ComboBox>("cmbSetLight").SelectedItem = "70%";
+            Assert.Equal(Bytes(0x23, "SETL 2", 0x24), SendInUserFrame("btnSetLight", 8));
+        }
+
+        [Fact]
+        public void SetNamesSendSETN1AndSETN2()
+        {
+            Find<TextBox>("txtname1").Text = "CAN 1";
+            Find<TextBox>("txtname2").Text = "CAN 2";
+            Assert.Equal(Bytes(0x23, "SETN1 CAN 1", 0x24), SendInUserFrame("btnSetName1", 13));
+            Click("btnSetName2");
+            Assert.Equal(Bytes(0x23, "SETN2 CAN 2", 0x24), board.Read(13));
+        }
+
+        [Fact]
+        public void ChoosingFun7EnablesItsBoxes()
+        {
+            foreach (var (list, boxes) in new[] { ("cmbSetfun", "groupBox3"), ("cmbFun", "groupBox4") })
+            {
+                Find<ComboBox>(list).SelectedIndex = 6;
+                Assert.True(Find<GroupBox>(boxes).Enabled);
+                Find<ComboBox>(list).SelectedIndex = 7;
+                Assert.False(Find<GroupBox>(boxes).Enabled);
+            }
+        }
+
+        [Fact]
+        public void ReceivedDataShowsAsStringOrHexAndXoaClearsIt()
+        {
+            Connect();
+            var data = Find<TextBox>("txtData");
+            Assert.Equal("W1", Receive("W1"));
+            data.Text = new string('x', 1000);
+            Assert.Equal(1000, data.SelectionStart);
+            Assert.Equal("W1", Receive("W1"));
+
+            Find<RadioButton>("radHex").Checked = true;
+            Click("btnxoa");
+            Assert.Equal("", data.Text);
+            Assert.Equal("57 31 ", Receive("W1"));
+        }
+
+        [Fact]
+        public void SimulatedSignalGoesOutEveryPeriodUntilUnticked()
+        {
+            Find<TextBox>("txtDulieucan").Text = "$02W 12.5$03";
+            Find<NumericUpDown>("nudDulieucan").Value = 50;
+            var tick = Find<CheckBox>("checkBox1");
+            tick.Checked = true;
+            Connect();
+            var signal = Bytes(2, "W 12.5", 3);
+            Assert.Equal(signal.Concat(signal), board.Read(16).Take(16));
+
+            tick.Checked = false;
+            board.Read(100, 300);                                        // what was already on its way
+            Assert.Empty(board.Read(1, 300));
+            tick.Checked = true;
+            Assert.Equal(signal, board.Read(8));
+            Click("btnConnect");
+            Assert.False(Field<System.Windows.Forms.Timer>("timer1").Enabled);
+        }
+
+        [Fact]
+        public void HuongdansudungOpensTheGuideAsADialog()
+        {
+            var guide = Assert.IsType<Frmhuongdan>(Modal(() => Click("btnHuongdansudung")));
+            Assert.Contains("SETN2", guide.Controls.Find("txtHuongdan", false).Single().Text);
         }
     }
 }
