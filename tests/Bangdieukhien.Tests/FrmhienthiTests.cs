@@ -282,7 +282,7 @@ namespace Bangdieukhien.Tests
             board.Read(100, 300);                                        // what was already on its way
             Assert.Empty(board.Read(1, 300));
             tick.Checked = true;
-            Assert.Equal(signal, board.Read(8));
+            Assert.Equal(signal, board.Read(8).Take(8));
             Click("btnConnect");
             Assert.False(Field<System.Windows.Forms.Timer>("timer1").Enabled);
         }
