@@ -117,9 +117,11 @@ namespace Bangdieukhien
             if (setfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -273,9 +275,11 @@ namespace Bangdieukhien
             if (setfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -351,7 +355,8 @@ namespace Bangdieukhien
                 if (txtBatDauChuoi.Text.Length == 0 || txtKetThucChuoi.Text.Length == 0 ||
                    txtViTriBatDauF7.Text.Length == 0 || txtViTriKetThucF7.Text.Length == 0 || txtBatDauChuoi.Text.Length > 2 ||
                    txtKetThucChuoi.Text.Length > 2 || txtViTriBatDauF7.Text.Length > 2 ||
-                   txtViTriKetThucF7.Text.Length > 2)
+                   txtViTriKetThucF7.Text.Length > 2 || !txtBatDauChuoi.Text.All(Uri.IsHexDigit) || !txtKetThucChuoi.Text.All(Uri.IsHexDigit) ||
+                   !int.TryParse(txtViTriBatDauF7.Text, out _) || !int.TryParse(txtViTriKetThucF7.Text, out _))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
                     return;
@@ -371,9 +376,11 @@ namespace Bangdieukhien
             if (getfun == 6)                                            //fun 7 đọc dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -559,12 +566,12 @@ namespace Bangdieukhien
                 byte[] CombieByte = new byte[1];
                 int[] decimalarray = { 0x30, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 };
                 char[] hexArray = new char[3];
-                InputData = ComPort.ReadExisting();                                             // Read the data from serial
+                byte[] arrayey = new byte[ComPort.BytesToRead];
+                ComPort.Read(arrayey, 0, arrayey.Length);                                       // Read the data from serial
 
                 
                 int tamp;
                 int tamp1;
-                var arrayey = InputData.ToCharArray();
                 for (int i = 0; i < arrayey.Length; i++)
                 {
                     CombieByte[0] = (byte)arrayey[i];
@@ -575,13 +582,16 @@ namespace Bangdieukhien
                     hexArray[1] = (char)decimalarray[tamp1];
                     hexArray[2] = ' ';
                     string hexString = new string(hexArray);
-                    txtData.AppendText(hexString);
+                    this.BeginInvoke(new SetTextCallback(txtData.AppendText), hexString);
                 }
 
-                if (txtData.Text.Length >= 1000)
+                this.BeginInvoke((MethodInvoker)delegate
                 {
-                    txtData.Clear();
-                }
+                    if (txtData.Text.Length >= 1000)
+                    {
+                        txtData.Clear();
+                    }
+                });
             }
         }
         private void SetText(string text)                                                       // Asign data to text box txtData
@@ -589,7 +599,7 @@ namespace Bangdieukhien
             if (this.txtData.InvokeRequired)                                                    // InvokeRequired is true when called from another thread
             {
                 SetTextCallback tamp = new SetTextCallback(SetText);                            // Callback to function SetText
-                this.Invoke(tamp, new object[] { text });                                       // Invoke to function SetText
+                this.BeginInvoke(tamp, new object[] { text });                                  // Invoke to function SetText
             }
             else
             {
@@ -622,9 +632,11 @@ namespace Bangdieukhien
             if (setfun == 6)                                                    //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -690,9 +702,11 @@ namespace Bangdieukhien
             if (setfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -761,9 +775,11 @@ namespace Bangdieukhien
             if (getfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
-                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2)
+                    || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
+                    || !txtFun7BDhientai.Text.All(Uri.IsHexDigit) || !txtFun7KThientai.Text.All(Uri.IsHexDigit))
                 {
                     MessageBox.Show("Bạn thiếu hoặc sai thông tin");
+                    return;
                 }
                 else
                 {
@@ -855,7 +871,8 @@ namespace Bangdieukhien
                 {
                     for (int i = 0; i < input.Length; i++)
                     {
-                        if (controlBytes[i] == '$' && i + 2 < input.Length)
+                        if (controlBytes[i] == '$' && i + 2 < input.Length
+                            && Uri.IsHexDigit(controlBytes[i + 1]) && Uri.IsHexDigit(controlBytes[i + 2]))
                         {
                             charArray[0]=controlBytes[i+1];
                             charArray[1]=controlBytes[i+2];

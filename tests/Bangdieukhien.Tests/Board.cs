@@ -28,7 +28,7 @@ namespace Bangdieukhien.Tests
             end.Open();
         }
 
-        public void Write(string text) => end.Write(text);
+        public void Write(byte[] bytes) => end.Write(bytes, 0, bytes.Length);
 
         // What the board received within the time-out, the form's messages pumped meanwhile.
         public byte[] Read(int count, int milliseconds = 2000)

@@ -78,16 +78,35 @@ namespace Bangdieukhien.Tests
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
 
-        // Sends from the board and raises DataReceived as .NET does (Mono never raises it).
-        string Receive(string data)
+        // Sends from the board and raises DataReceived on another thread as .NET does (Mono never raises it), waits for
+        // that thread as SerialPort.Close does, then pumps the form's messages; txtData must change on this thread only.
+        string Receive(params object[] data)
         {
-            board.Write(data);
-            for (int i = 0; i < 200 && ComPort.BytesToRead < data.Length; i++) Thread.Sleep(10);
+            var bytes = Bytes(data);
+            board.Write(bytes);
+            for (int i = 0; i < 200 && ComPort.BytesToRead < bytes.Length; i++) Thread.Sleep(10);
             var args = typeof(SerialDataReceivedEventArgs).GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance).Single()
                 .Invoke(new object[] { SerialData.Chars });
-            typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new[] { typeof(SerialDataReceivedEventArgs) }, null).Invoke(ComPort, new[] { args });
-            return Find<TextBox>("txtData").Text;
+            var raise = new Thread(() => typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance,
+                null, new[] { typeof(SerialDataReceivedEventArgs) }, null).Invoke(ComPort, new[] { args }));
+            var ui = Thread.CurrentThread;
+            bool elsewhere = false;
+            EventHandler changed = (s, e) => elsewhere |= Thread.CurrentThread != ui;
+            var txtData = Find<TextBox>("txtData");
+            txtData.TextChanged += changed;
+            raise.Start();
+            Assert.True(raise.Join(2000));
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            txtData.TextChanged -= changed;
+            Assert.False(elsewhere);
+            return txtData.Text;
+        }
+
+        // Clicks a button while a box it needs is wrong: the message shows and nothing is sent.
+        void Refused(string button)
+        {
+            Assert.Equal("Bạn thiếu hoặc sai thông tin", MessageText(() => Click(button)));
+            Assert.Empty(board.Read(1, 300));
         }
 
         // Clicks a Set button in the user frame, Fun 7, with 0x23 and 0x24 around the command.
@@ -95,8 +114,10 @@ namespace Bangdieukhien.Tests
         {
             Connect();
             Find<ComboBox>("cmbFun").SelectedIndex = 6;
-            Find<TextBox>("txtFun7BDhientai").Text = "23";
+            Find<TextBox>("txtFun7BDhientai").Text = "2z";
             Find<TextBox>("txtFun7KThientai").Text = "24";
+            Refused(button);
+            Find<TextBox>("txtFun7BDhientai").Text = "23";
             Click(button);
             return board.Read(count);
         }
@@ -188,6 +209,9 @@ namespace Bangdieukhien.Tests
                 Click("btnSetBaud");
                 Assert.Equal(frame.Value, board.Read(frame.Value.Length));
             }
+            Find<ComboBox>("cmbFun").SelectedIndex = 6;
+            Find<TextBox>("txtFun7KThientai").Text = "zz";
+            Refused("btnSetBaud");
         }
 
         [Fact]
@@ -207,11 +231,15 @@ namespace Bangdieukhien.Tests
             Click("btnSetFun");
             Assert.Equal(Bytes("\nSETF 7", 2, 0x0D, "15\r"), board.Read(12));
 
-            foreach (var wrong in new[] { "", "123" })
+            Find<ComboBox>("cmbFun").SelectedIndex = 6;
+            Find<TextBox>("txtFun7KThientai").Text = "24";
+            foreach (var (box, wrong) in new[] { ("txtViTriKetThucF7", ""), ("txtViTriKetThucF7", "123"), ("txtViTriKetThucF7", "x"),
+                ("txtKetThucChuoi", "zz"), ("txtFun7BDhientai", "") })
             {
-                Find<TextBox>("txtViTriKetThucF7").Text = wrong;
-                Assert.Equal("Bạn thiếu hoặc sai thông tin", MessageText(() => Click("btnSetFun")));
-                Assert.Empty(board.Read(1, 300));
+                var right = Find<TextBox>(box).Text;
+                Find<TextBox>(box).Text = wrong;
+                Refused("btnSetFun");
+                Find<TextBox>(box).Text = right;
             }
         }
 
@@ -235,6 +263,9 @@ namespace Bangdieukhien.Tests
             Find<TextBox>("txtname1").Text = "CAN 1";
             Find<TextBox>("txtname2").Text = "CAN 2";
             Assert.Equal(Bytes(0x23, "SETN1 CAN 1", 0x24), SendInUserFrame("btnSetName1", 13));
+            Find<TextBox>("txtFun7KThientai").Text = "zz";
+            Refused("btnSetName2");
+            Find<TextBox>("txtFun7KThientai").Text = "24";
             Click("btnSetName2");
             Assert.Equal(Bytes(0x23, "SETN2 CAN 2", 0x24), board.Read(13));
         }
@@ -264,25 +295,25 @@ namespace Bangdieukhien.Tests
             Find<RadioButton>("radHex").Checked = true;
             Click("btnxoa");
             Assert.Equal("", data.Text);
-            Assert.Equal("57 31 ", Receive("W1"));
+            Assert.Equal("57 31 C8 ", Receive("W1", 0xC8));
         }
 
         [Fact]
         public void SimulatedSignalGoesOutEveryPeriodUntilUnticked()
         {
-            Find<TextBox>("txtDulieucan").Text = "$02W 12.5$03";
+            Find<TextBox>("txtDulieucan").Text = "$02W 12.5 US$$03";
             Find<NumericUpDown>("nudDulieucan").Value = 50;
             var tick = Find<CheckBox>("checkBox1");
             tick.Checked = true;
             Connect();
-            var signal = Bytes(2, "W 12.5", 3);
-            Assert.Equal(signal.Concat(signal), board.Read(16).Take(16));
+            var signal = Bytes(2, "W 12.5 US$", 3);
+            Assert.Equal(signal.Concat(signal), board.Read(24).Take(24));
 
             tick.Checked = false;
             board.Read(100, 300);                                        // what was already on its way
             Assert.Empty(board.Read(1, 300));
             tick.Checked = true;
-            Assert.Equal(signal, board.Read(8).Take(8));
+            Assert.Equal(signal, board.Read(12).Take(12));
             Click("btnConnect");
             Assert.False(Field<System.Windows.Forms.Timer>("timer1").Enabled);
         }
