@@ -107,14 +107,14 @@ namespace Bangdieukhien
         //Set Baud         
         private void btnSetBaud_Click(object sender, EventArgs e)
         {
-            int setfun = cmbFun.SelectedIndex;
+            int getfun = cmbFun.SelectedIndex;
             
             char start = (char)2;
             char end = (char)3;
             byte[] ff = new byte[1];
             ff[0] = 255;
             byte[] user = new byte[2];
-            if (setfun == 6)                                            //fun 7 ghi dữ liệu user
+            if (getfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
                     || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
@@ -131,7 +131,7 @@ namespace Bangdieukhien
             }
             if (ComPort.IsOpen)
             {
-                switch (setfun)
+                switch (getfun)
                 {
                     case -1:
                     case 0:
@@ -266,13 +266,13 @@ namespace Bangdieukhien
         //Button set font
         private void btnSetFont_Click(object sender, EventArgs e)
         {
-            int setfun = cmbFun.SelectedIndex;
+            int getfun = cmbFun.SelectedIndex;
             char start = (char)2;
             char end = (char)3;
             byte[] ff = new byte[1];
             ff[0] = 255;
             byte[] user = new byte[2];
-            if (setfun == 6)                                            //fun 7 ghi dữ liệu user
+            if (getfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
                     || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
@@ -289,7 +289,7 @@ namespace Bangdieukhien
             }
             if (ComPort.IsOpen)
             {
-                switch (setfun)
+                switch (getfun)
                 {
                     case -1:
                     case 0:
@@ -623,13 +623,13 @@ namespace Bangdieukhien
         //Button set name 1
         private void btnSetName1_Click(object sender, EventArgs e)
         {
-            int setfun = cmbFun.SelectedIndex;
+            int getfun = cmbFun.SelectedIndex;
             char start = (char)2;
             char end = (char)3;
             byte[] ff = new byte[1];
             ff[0] = 255;
             byte[] user = new byte[2];
-            if (setfun == 6)                                                    //fun 7 ghi dữ liệu user
+            if (getfun == 6)                                                    //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
                     || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
@@ -646,7 +646,7 @@ namespace Bangdieukhien
             }
             if (ComPort.IsOpen)
             {
-                switch (setfun)
+                switch (getfun)
                 {
                     case -1:
                     case 0:
@@ -693,13 +693,13 @@ namespace Bangdieukhien
         }
         private void btnSetName2_Click(object sender, EventArgs e)
         {
-            int setfun = cmbFun.SelectedIndex;
+            int getfun = cmbFun.SelectedIndex;
             char start = (char)2;
             char end = (char)3;
             byte[] ff = new byte[1];
             ff[0] = 255;
             byte[] user = new byte[2];
-            if (setfun == 6)                                            //fun 7 ghi dữ liệu user
+            if (getfun == 6)                                            //fun 7 ghi dữ liệu user
             {
                 if (txtFun7BDhientai.Text.Length == 0 || txtFun7KThientai.Text.Length == 0
                     || txtFun7KThientai.Text.Length > 2 || txtFun7BDhientai.Text.Length > 2
@@ -716,7 +716,7 @@ namespace Bangdieukhien
             }
             if (ComPort.IsOpen)
             {
-                switch (setfun)
+                switch (getfun)
                 {
                     case -1:
                     case 0:
