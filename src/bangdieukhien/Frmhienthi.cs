@@ -764,13 +764,13 @@ namespace Bangdieukhien
         //Button set light
         private void btnSetLight_Click(object sender, EventArgs e)
         {
-            int setfun = cmbSetLight.SelectedIndex;
+            int setlight = cmbSetLight.SelectedIndex;
             int getfun = cmbFun.SelectedIndex;
             char start = (char)2;
             char end = (char)3;
             byte[] ff = new byte[1];
             ff[0] = 255;
-            setfun++;
+            setlight++;
             byte[] user = new byte[2];
             if (getfun == 6)                                            //fun 7 ghi dữ liệu user
             {
@@ -794,39 +794,39 @@ namespace Bangdieukhien
                     case -1:
                     case 0:
                         
-                        ComPort.Write("\n" + "SETL " + setfun + "\r");
+                        ComPort.Write("\n" + "SETL " + setlight + "\r");
                         break;
                     case 1:
                         
-                        ComPort.Write(start + "SETL " + setfun + "\r");
+                        ComPort.Write(start + "SETL " + setlight + "\r");
                         break;
                     case 2:
                         
-                        ComPort.Write(start + "SETL " + setfun + end);
+                        ComPort.Write(start + "SETL " + setlight + end);
                         break;
                     case 3:
                        
-                        ComPort.Write("=" + "SETL " + setfun + "=");
+                        ComPort.Write("=" + "SETL " + setlight + "=");
                         break;
                     case 4:
                         
-                        ComPort.Write("\r" + "SETL " + setfun + "\r");
+                        ComPort.Write("\r" + "SETL " + setlight + "\r");
                         break;
                     case 5:
                         
-                        ComPort.Write("\n" + "SETL " + setfun + "\r");
+                        ComPort.Write("\n" + "SETL " + setlight + "\r");
                         break;
                     case 6:
                         
                         if (txtFun7BDhientai.Text.Length == 0) { break; }
                         if (txtFun7KThientai.Text.Length == 0) { break; }
                         ComPort.Write(user, 0, 1);                               //string phải có + hoặc string.concat
-                        ComPort.Write("SETL " + setfun);
+                        ComPort.Write("SETL " + setlight);
                         ComPort.Write(user, 1, 1);                        
                         break;
                     case 7:                        
                         ComPort.Write(ff, 0, 1);
-                        ComPort.Write("SETL " + setfun);
+                        ComPort.Write("SETL " + setlight);
                         ComPort.Write(ff, 0, 1);
                         break;
                     default:
