@@ -563,23 +563,21 @@ namespace Bangdieukhien
             }
             if (radHex.Checked)                                                                 // Mode Receive Hex checked
             {
-                byte[] CombieByte = new byte[1];
-                int[] decimalarray = { 0x30, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 };
+                int[] hexDigits = { 0x30, 0x31, 0x32, 0x33, 0x34, 0x35, 0x36, 0x37, 0x38, 0x39, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46 };
                 char[] hexArray = new char[3];
-                byte[] arrayey = new byte[ComPort.BytesToRead];
-                ComPort.Read(arrayey, 0, arrayey.Length);                                       // Read the data from serial
+                byte[] receivedBytes = new byte[ComPort.BytesToRead];
+                ComPort.Read(receivedBytes, 0, receivedBytes.Length);                           // Read the data from serial
 
                 
-                int tamp;
-                int tamp1;
-                for (int i = 0; i < arrayey.Length; i++)
+                int highNibble;
+                int lowNibble;
+                for (int i = 0; i < receivedBytes.Length; i++)
                 {
-                    CombieByte[0] = (byte)arrayey[i];
                     System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-                    tamp = CombieByte[0] / 16;
-                    tamp1 = CombieByte[0] % 16;
-                    hexArray[0] = (char)decimalarray[tamp];
-                    hexArray[1] = (char)decimalarray[tamp1];
+                    highNibble = receivedBytes[i] / 16;
+                    lowNibble = receivedBytes[i] % 16;
+                    hexArray[0] = (char)hexDigits[highNibble];
+                    hexArray[1] = (char)hexDigits[lowNibble];
                     hexArray[2] = ' ';
                     string hexString = new string(hexArray);
                     this.BeginInvoke(new SetTextCallback(txtData.AppendText), hexString);
