@@ -62,7 +62,7 @@ namespace Bangdieukhien
                 ComPort.BaudRate = int.Parse(cmbBaudRate.Text);                
                 ComPort.Parity = (Parity)Enum.Parse(typeof(Parity), cmbParity.Text);
                 ComPort.DataBits = int.Parse(cmbDataBit.Text);
-                ComPort.StopBits = (StopBits)Enum.Parse(typeof(StopBits), "1");
+                ComPort.StopBits = StopBits.One;
                 //Open
                 try { ComPort.Open(); }
                 catch (UnauthorizedAccessException) { ErrorOccurred = true; }
