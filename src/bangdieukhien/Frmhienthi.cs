@@ -596,8 +596,7 @@ namespace Bangdieukhien
         {
             if (this.txtData.InvokeRequired)                                                    // InvokeRequired is true when called from another thread
             {
-                SetTextCallback tamp = new SetTextCallback(SetText);                            // Callback to function SetText
-                this.BeginInvoke(tamp, new object[] { text });                                  // Invoke to function SetText
+                this.BeginInvoke(new SetTextCallback(SetText), new object[] { text });          // Invoke to function SetText
             }
             else
             {
