@@ -452,7 +452,7 @@ namespace Bangdieukhien
                             ComPort.Write("=" + "SETF " + fun);
                             ComPort.Write(subUser, 0, 2);
                             ComPort.Write(asciisubUserToHex, 0, 2);
-                            ComPort.Write("=" + "");
+                            ComPort.Write("=");
                         }
                         else
                         {
@@ -613,9 +613,7 @@ namespace Bangdieukhien
         //Button Xóa
         private void btnxoa_Click(object sender, EventArgs e)
         {
-            {
-                txtData.Clear();
-            }  
+            txtData.Clear();
         }
         //Button set name 1
         private void btnSetName1_Click(object sender, EventArgs e)
