@@ -571,20 +571,20 @@ namespace Bangdieukhien
                 
                 int highNibble;
                 int lowNibble;
-                for (int i = 0; i < receivedBytes.Length; i++)
-                {
-                    System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-                    highNibble = receivedBytes[i] / 16;
-                    lowNibble = receivedBytes[i] % 16;
-                    hexArray[0] = (char)hexDigits[highNibble];
-                    hexArray[1] = (char)hexDigits[lowNibble];
-                    hexArray[2] = ' ';
-                    string hexString = new string(hexArray);
-                    this.BeginInvoke(new SetTextCallback(txtData.AppendText), hexString);
-                }
-
                 this.BeginInvoke((MethodInvoker)delegate
                 {
+                    for (int i = 0; i < receivedBytes.Length; i++)
+                    {
+                        System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+                        highNibble = receivedBytes[i] / 16;
+                        lowNibble = receivedBytes[i] % 16;
+                        hexArray[0] = (char)hexDigits[highNibble];
+                        hexArray[1] = (char)hexDigits[lowNibble];
+                        hexArray[2] = ' ';
+                        string hexString = new string(hexArray);
+                        txtData.AppendText(hexString);
+                    }
+
                     if (txtData.Text.Length >= 1000)
                     {
                         txtData.Clear();
